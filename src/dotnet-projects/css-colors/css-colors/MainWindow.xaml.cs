@@ -33,8 +33,7 @@ namespace CSSColors
 
             foreach (XmlNode node in xmldoc.DocumentElement.ChildNodes)
             {
-                object[] obj = new object[] { node.Attributes["name"].Value, node.Attributes["value"].Value, new SolidColorBrush((Color)ConvertFromString(node.Attributes["value"].Value)) };
-                dataTable.Rows.Add(obj);
+                dataTable.Rows.Add(node.Attributes["name"].Value, node.Attributes["value"].Value, new SolidColorBrush((Color)ConvertFromString(node.Attributes["value"].Value)));
             }
 
             dataView = dataTable.DefaultView;
